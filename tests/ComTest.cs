@@ -15,8 +15,8 @@ namespace Client
             com.Strart();
             // Mono never raises DataReceived.
             MethodInfo received = typeof(Com).GetMethod("received", BindingFlags.NonPublic | BindingFlags.Instance);
-            string[] sent = { "12.", "5\n7", "\n" };
-            string[] shown = { "", "12.5", "7" };
+            string[] sent = { "12.", "5\n6\n7", "\n" };
+            string[] shown = { "", "6", "7" };
             for (int i = 0; i < 3; i++)
             {
                 File.WriteAllText("DEVICE", sent[i]);

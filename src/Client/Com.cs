@@ -20,13 +20,13 @@ namespace Client
         private void received(object sender, SerialDataReceivedEventArgs e)
         {
             buffer += port.ReadExisting();
-            if (buffer.Contains('\n'))
+            while (buffer.Contains('\n'))
             {
                 value = buffer.Split('\n')[0];
                 buffer = buffer.Remove(0, value.Length + 1);
                 if (textBox.InvokeRequired)
                 {
-                    textBox.Invoke((MethodInvoker)delegate { textBox.Text = value; });
+                    textBox.BeginInvoke((MethodInvoker)delegate { textBox.Text = value; });
                 }
                 else textBox.Text = value;
             }
