@@ -17,7 +17,7 @@ namespace Client
             MethodInfo received = typeof(Com).GetMethod("received", BindingFlags.NonPublic | BindingFlags.Instance);
             string[] sent = { "12.", "5\n6\n7", "\n" };
             string[] shown = { "", "6", "7" };
-            for (int i = 0; i < 3; i++)
+            for (int i = 0; i < sent.Length; i++)
             {
                 File.WriteAllText("DEVICE", sent[i]);
                 Thread.Sleep(200);
